@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class AIpathCellScript : MonoBehaviour
+{
+	public Array doors;
+
+	public AIpathCellScript()
+	{
+		doors = new Array();
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (((Component)other).tag == "AIpathDoor")
+		{
+			// No duplicate check: a door entering the trigger again is listed again.
+			doors.Add(((Component)other).gameObject);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
