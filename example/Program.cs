@@ -4,7 +4,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-Transform player = new GameObject("Player").transform;
+new GameObject("Player");
 new GameObject("MainCamera");
 Transform button = new GameObject().transform;
 button.position = new Vector3(0, 0, 2);
