@@ -15,10 +15,10 @@ public class AIpathCellScript : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((Component)other).tag == "AIpathDoor")
+		if (other.tag == "AIpathDoor")
 		{
 			// No duplicate check: a door entering the trigger again is listed again.
-			doors.Add(((Component)other).gameObject);
+			doors.Add(other.gameObject);
 		}
 	}
 

@@ -12,7 +12,7 @@ public class Level1_Unlocker
     /// </summary>
     public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             PlayerPrefs.SetInt("SavedLevel1", 1);
             Debug.Log("SavedLevel = 1");

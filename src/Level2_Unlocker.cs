@@ -8,7 +8,7 @@ public class Level2_Unlocker
 {
     public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             // Each level writes its own key, so finishing this one leaves other levels' saved
             // values untouched.

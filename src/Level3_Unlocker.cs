@@ -10,7 +10,7 @@ public class Level3_Unlocker
     {
         // Only objects tagged Player1 count; any other collider entering the exit saves nothing
         // and changes no scene.
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             PlayerPrefs.SetInt("SavedLevel3", 3);
             Debug.Log("SavedLevel = 3");

@@ -8,7 +8,7 @@ public class Level4_Unlocker
 {
     public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             // Every entry by Player1 starts a separate coroutine; repeat entries just rewrite this
             // same value.

@@ -8,7 +8,7 @@ public class Level5_Unlocker
 {
     public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             // The stored value equals the level number, here 5, just as the Level1 script stores
             // 1.

@@ -8,7 +8,7 @@ public class Level6_Unlocker
 {
     public virtual IEnumerator OnTriggerEnter(Collider other)
     {
-        if (((Component)other).gameObject.tag == "Player1")
+        if (other.gameObject.tag == "Player1")
         {
             PlayerPrefs.SetInt("SavedLevel6", 6);
             Debug.Log("SavedLevel = 6");
